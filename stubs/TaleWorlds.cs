@@ -72,7 +72,7 @@ namespace TaleWorlds.MountAndBlade
                 var parts = args[i].Split(':');
                 var character = new CharacterObject { IsHero = parts.Length > 2 };
                 MobileParty.MainParty.PrisonRoster[character] = int.Parse(parts[1]);
-                Console.WriteLine(parts[0] + ": " + new RecruitPrisonersCampaignBehavior().GetRecruitableNumber(character));
+                Console.WriteLine(parts[0] + ": " + new RecruitPrisonersCampaignBehavior().GetRecruitableNumber(parts[0] == "" ? null : character));
             }
         }
     }
